@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MSprite : MUIComponent {
+	public float alpha {
+		get { return GetComponent<SpriteRenderer>().color.a; }
+		set { GetComponent<SpriteRenderer>().color.a = value; }
+	}
+}
