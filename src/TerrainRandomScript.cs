@@ -77,7 +77,7 @@ public class TerrainRandomScript : MonoBehaviour {
 				
 				Vector2 vts = a[Random.Range(i,i+1)];
 				
-				for(int j = -6; j < 7; j+=2) {
+				for(int j = -6; j < 7 && i + j < a.Length; j+=2) {
 					vts = a[i + j];
 					Vector3 position3 = new Vector3(vts.x + transform.position.x, vts.y + transform.position.y + 1, -1);
 					Instantiate(bonus, position3, new Quaternion(0, 0, 0, 0));
