@@ -20,7 +20,6 @@ public class MyTerrainScript : MonoBehaviour {
 		
 		dicorateRange = 20;
 		c.UpdateCollider();
-		Vector2[] a = GetComponent<EdgeCollider2D>().points;
 		collider2D.enabled = true;
 	}
 	

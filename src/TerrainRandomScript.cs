@@ -36,7 +36,6 @@ public class TerrainRandomScript : MonoBehaviour {
 	
 		// Get terrain start
 		Vector3 startPosition = GameObject.Find("startTerrain").transform.position;
-		TerrainEditor2D startTerrain = GameObject.Find("startTerrain").GetComponent<TerrainEditor2D>();
 		
 		// Set position
 		gameObject.transform.position = new Vector3(10, -25, startPosition.z);
