@@ -20,7 +20,7 @@ public class RateScript : MUIComponent {
 		}
 		
 		if(MApplication.instance.profile.rating == 5){
-			rateLabel.GetComponent<MLabel>().text = "Your Rating:";
+			rateLabel.text = "Your Rating:";
 		}
 		
 		stars[0].GetComponent<MButton>().onClick = delegate(MButton a) {
